@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// After one second this resets the time scale and loads scene index 1.
+/// Resets the time scale, then after one second loads scene index 1.
 /// </summary>
 public class LoadingScript : MonoBehaviour 
 {
@@ -21,10 +21,10 @@ public class LoadingScript : MonoBehaviour
 
 	IEnumerator LoadingScr()
 	{
-		// WaitForSeconds counts scaled time, so this wait never ends while timeScale is 0.
-		yield return new WaitForSeconds (1f);
-		// The timeScale of 0 set by a finished level carries over until it is reset here.
+		// The timeScale of 0 set by a finished level carries over until it is reset here, before
+		// the wait, because WaitForSeconds counts scaled time.
 		Time.timeScale = 1;
+		yield return new WaitForSeconds (1f);
 		Application.LoadLevel (1);
 	}
 }
