@@ -59,7 +59,7 @@ public class ParkingScrpt : MonoBehaviour
 
 		if(sliderBool)
 		{
-			if(MySlider1.mySlider.value <= MySlider1.maxVal)
+			if(MySlider1.mySlider.value < MySlider1.maxVal)
 			{
 				MySlider1.mySlider.value++;
 			}
