@@ -17,7 +17,7 @@ public class AdsManager
 
 	public void DestroyNativealarge ()
 	{
-		Debug.Log ("ad: large native removed");
+		Debug.Log ("ad: destroy large native");
 	}
 
 	public void ShowBannerAtTop ()
