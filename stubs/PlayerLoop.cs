@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public static class PlayerLoop
 	{
-		public const double frameTime = 1.0 / 60;
+		const double frameTime = 1.0 / 60;
 		public static List<GameObject> objects = new List<GameObject> ();
 		public static KeyCode keyDown;
 		public static int levelToLoad = -1;
