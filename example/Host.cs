@@ -165,11 +165,12 @@ public static class Host
 	{
 		GameObject gameObject = Find (name);
 		GameObject other = Find (otherName);
+		Collider collider = other == null ? null : other.GetComponent<Collider> ();
 		if (gameObject == null || other == null)
 			Console.WriteLine ("unknown object: " + (gameObject == null ? name : otherName));
 		else if (!other.activeSelf)
 			Console.WriteLine (otherName + " is inactive");
-		else if (other.GetComponent<Collider> () == null)
+		else if (collider == null)
 			Console.WriteLine (otherName + " has no collider");
 		else
 		{
@@ -180,7 +181,7 @@ public static class Host
 				foreach (MonoBehaviour script in PlayerLoop.Scripts ().FindAll (found => found.gameObject == gameObject))
 				{
 					if (trigger)
-						PlayerLoop.Send (script, "OnTriggerEnter", other.GetComponent<Collider> ());
+						PlayerLoop.Send (script, "OnTriggerEnter", collider);
 					else
 						PlayerLoop.Send (script, "OnCollisionEnter", collision);
 				}
