@@ -80,7 +80,7 @@ public static class Host
 	}
 
 	/// <summary>
-	/// Three markers: a run enters two, and the array needs one more, as ParkingScrpt says.
+	/// Three markers on each car's route, lit one at a time.
 	/// </summary>
 	static GameObject[] Route (string car)
 	{

@@ -30,9 +30,11 @@ public class GlowCubeCar2 : MonoBehaviour
 	{
 		if (col.gameObject.tag == "GloCube") 
 		{
-			// Entering the last marker reads one slot past the end of the array.
 			GloCube [EnableCubes].SetActive (false);
-			GloCube [EnableCubes + 1].SetActive (true);
+			if (EnableCubes + 1 < GloCube.Length)
+			{
+				GloCube [EnableCubes + 1].SetActive (true);
+			}
 			EnableCubes++;
 		}
 	}}

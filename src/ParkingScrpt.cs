@@ -74,10 +74,13 @@ public class ParkingScrpt : MonoBehaviour
 	{
 		if (col.gameObject.tag == "GloCube") 
 		{
-			// EnableCubes starts at 0 and moves one marker forward per trigger; the array needs
-			// one more entry than the number of triggers a run can hit.
+			// EnableCubes starts at 0 and moves one marker forward per trigger; the last marker
+			// lights none after it.
 			GloCube [EnableCubes].SetActive (false);
-			GloCube [EnableCubes + 1].SetActive (true);
+			if (EnableCubes + 1 < GloCube.Length)
+			{
+				GloCube [EnableCubes + 1].SetActive (true);
+			}
 			EnableCubes++;
 		}
 	}

@@ -34,6 +34,9 @@ public class GameplayTests : GameTest
 		Run ("trigger " + car + " " + car + ".GloCube[0]");
 		Assert.False (On (car + ".GloCube[0]"));
 		Assert.True (On (car + ".GloCube[1]"));
+		string output = Run ("trigger " + car + " " + car + ".GloCube[1]", "trigger " + car + " " + car + ".GloCube[2]");
+		Assert.False (On (car + ".GloCube[2]"));
+		Assert.DoesNotContain ("Exception", output);
 	}
 
 	[Fact]
