@@ -31,7 +31,7 @@ public class GlowCubeCar2 : MonoBehaviour
 		if (col.gameObject.tag == "GloCube") 
 		{
 			GloCube [EnableCubes].SetActive (false);
-			if (EnableCubes + 1 < GloCube.Length)
+			if (EnableCubes + 1 < length)
 			{
 				GloCube [EnableCubes + 1].SetActive (true);
 			}

@@ -77,7 +77,7 @@ public class ParkingScrpt : MonoBehaviour
 			// EnableCubes starts at 0 and moves one marker forward per trigger; the last marker
 			// lights none after it.
 			GloCube [EnableCubes].SetActive (false);
-			if (EnableCubes + 1 < GloCube.Length)
+			if (EnableCubes + 1 < length)
 			{
 				GloCube [EnableCubes + 1].SetActive (true);
 			}
