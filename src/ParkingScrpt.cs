@@ -28,7 +28,7 @@ public class ParkingScrpt : MonoBehaviour
 	public RCCCarControllerV2 car3;
 	float maxVal;
 	public MySlider MySlider1;
-	bool sliderBool;
+	bool sliderRising;
 
 	void Awake()
 	{
@@ -37,7 +37,7 @@ public class ParkingScrpt : MonoBehaviour
 
 	void Start () 
 	{
-		sliderBool = false;
+		sliderRising = false;
 		length = GloCube.Length;
 		DisableCubes = 1;
 		// Only element 0 stays active, so the player sees one glowing marker at a time.
@@ -57,7 +57,7 @@ public class ParkingScrpt : MonoBehaviour
 	void Update () 
 	{
 
-		if(sliderBool)
+		if(sliderRising)
 		{
 			if(MySlider1.mySlider.value < MySlider1.maxVal)
 			{
@@ -65,7 +65,7 @@ public class ParkingScrpt : MonoBehaviour
 			}
 			else 
 			{
-				sliderBool = false;
+				sliderRising = false;
 			}
 		}
 	}
@@ -91,7 +91,7 @@ public class ParkingScrpt : MonoBehaviour
 		{
 			// Update then raises the bar one unit per frame up to MySlider1.maxVal, which starts
 			// as a third of the slider's range.
-			sliderBool = true;
+			sliderRising = true;
 			car1.GetComponent<RCCCarControllerV2>().enabled = false;
 			car2.GetComponent<RCCCarControllerV2>().enabled = true;
 			obj.playerCar = car2.transform;
@@ -103,7 +103,7 @@ public class ParkingScrpt : MonoBehaviour
 			// Doubling moves the target from one third to two thirds; for example, a range of 90
 			// gives 30, then 60.
 			MySlider1.maxVal = MySlider1.maxVal + MySlider1.maxVal;
-			sliderBool = true;
+			sliderRising = true;
 			car2.GetComponent<RCCCarControllerV2>().enabled = false;
 			car3.GetComponent<RCCCarControllerV2>().enabled = true;
 			obj.playerCar = car3.transform;
@@ -118,7 +118,7 @@ public class ParkingScrpt : MonoBehaviour
 			// A second doubling gives four thirds, above the full range, so the bar is driven to
 			// its end.
 			MySlider1.maxVal = MySlider1.maxVal + MySlider1.maxVal;
-			sliderBool = true;
+			sliderRising = true;
 			cube.SetActive (false);
 			cub1.SetActive (false);
 			// Time.timeScale 0 freezes play behind the level-complete panel; LoadingScript sets it
